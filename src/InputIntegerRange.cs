@@ -1,0 +1,90 @@
+using System;
+using System.Windows.Forms;
+
+namespace RalriDor
+{
+    public partial class InputIntegerRange : Form
+    {
+        private String szDataName;
+        /// <summary>
+        /// A positive initial end turns on range mode. Zero or less means a single value, and the
+        /// end box is disabled.
+        /// </summary>
+        public InputIntegerRange(String szName, int nInitialRangeStart, int nInitialRangeEnd, int nMaxValue)
+        {
+            InitializeComponent();
+            lblStartData.Text = szName;
+            numRangeStart.Maximum = nMaxValue;
+            numRangeEnd.Maximum = nMaxValue;
+            szDataName = szName;
+
+            if (0 < nInitialRangeEnd)
+            {
+                cbEnterRange.Checked = true;
+                lblStartData.Text = "Starting " + szDataName;
+                lblEndData.Text = "Ending " + szDataName;
+            }
+            else
+            {
+                numRangeEnd.Enabled = false;
+                lblEndData.Text = "";
+            }
+            // Setting Checked above already ran the CheckedChanged handler with start still 0, so
+            // the end minimum is 1 here. Values outside Minimum..Maximum throw.
+            numRangeStart.Value = nInitialRangeStart;
+            numRangeEnd.Value = nInitialRangeEnd;
+        }
+
+        public bool isDataRange()
+        {
+            return (cbEnterRange.Checked);
+        }
+
+        public int getStartValue()
+        {
+            return ((int)numRangeStart.Value);
+        }
+
+        public int getEndValue()
+        {
+            return ((int)numRangeEnd.Value);
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            this.DialogResult = DialogResult.OK;
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            this.DialogResult = DialogResult.Cancel;
+        }
+
+        private void cbEnterRange_CheckedChanged(object sender, EventArgs e)
+        {
+            if (cbEnterRange.Checked)
+            {
+                lblStartData.Text = "Starting " + szDataName;
+                lblEndData.Text = "Ending " + szDataName;
+                numRangeEnd.Enabled = true;
+                // The end is forced one above the start, so a range always covers at least two
+                // values. For example, start 5 gives end 6 with minimum 6.
+                numRangeEnd.Value = numRangeStart.Value + 1;
+                numRangeEnd.Minimum = numRangeStart.Value + 1;
+            }
+            else
+            {
+                lblStartData.Text = szDataName;
+                lblEndData.Text = "";
+                numRangeEnd.Enabled = false;
+            }
+        }
+
+        private void numRangeStart_Leave(object sender, EventArgs e)
+        {
+            // Raising Minimum above the current end also raises the end value to match.
+            numRangeEnd.Minimum = numRangeStart.Value + 1;
+        }
+
+    }
+}
