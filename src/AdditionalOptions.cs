@@ -4,8 +4,6 @@ using System.Xml;
 
 namespace RalriDor
 {
-    using AuthenticationUtility;
-
     public partial class AdditionalOptions : Form
     {
         // Form Data
@@ -168,6 +166,7 @@ namespace RalriDor
             ipUpdatedData.ipAddress = ipData.ipAddress;
             ipUpdatedData.ipGateway = ipData.ipGateway;
             ipUpdatedData.ipNetmask = ipData.ipNetmask;
+            ipUpdatedData.ipMACAddress = ipData.ipMACAddress;
             ipUpdatedData.nTCPPort = ipData.nTCPPort;
             ipOriginalData = ipData;
         }
