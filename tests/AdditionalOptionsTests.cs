@@ -1,0 +1,55 @@
+using System.Windows.Forms;
+using Xunit;
+
+namespace RalriDor.Tests
+{
+    /// <summary>
+    /// The rules of Additional Options that the main window reads back after OK.
+    /// </summary>
+    public class AdditionalOptionsTests
+    {
+        static IPData readerIP()
+        {
+            return new IPData { bIsIPAvailable = true, ipAddress = "192.168.1.50", ipNetmask = "255.255.255.0",
+                ipGateway = "192.168.1.1", ipMACAddress = "00:1A:2B:3C:4D:5E", nTCPPort = 5100 };
+        }
+
+        [Fact]
+        public void CancelledIPDialogLeavesTheIPDataUnchanged()
+        {
+            AdditionalOptions options = new AdditionalOptions();
+            options.setIPData(readerIP());
+            Ui.OnShown<IPAddressUpdate>(ip =>
+            {
+                Ui.Get<IPAddressEntry>(ip, "ipAddressEntry").setIPAddress("10.1.2.3");
+                Ui.Click(ip, "btnCancel");
+            });
+            Ui.Call(options, "btnSetReaderIPAddress_Click", options, System.EventArgs.Empty);
+
+            Assert.False(options.hasIPDataChanged());
+            Assert.Equal("192.168.1.50", options.getIPData().ipAddress);
+            Assert.Equal("00:1A:2B:3C:4D:5E", options.getIPData().ipMACAddress);
+            options.Dispose();
+        }
+
+        [Fact]
+        public void WithoutWiredIPTheWiFiDialogEditsTheWiFiData()
+        {
+            AdditionalOptions options = new AdditionalOptions();
+            options.setIPData(new IPData());
+            options.setWiFiData(new WiFiData { bIsWiFiAvailable = true, wifiAddress = "192.168.4.1",
+                wifiNetworkName = "Reader", wifiPasscode = "secret123", wifiMode = 0, nTCPPort = 5100 });
+            Ui.OnShown<WiFiUpdate>(wifi =>
+            {
+                Ui.Get<TextBox>(wifi, "tbNetworkName").Text = "Gate";
+                Ui.Click(wifi, "btnOK");
+            });
+            Ui.Call(options, "btnSetReaderIPAddress_Click", options, System.EventArgs.Empty);
+
+            Assert.True(options.hasWiFiDataChanged());
+            Assert.False(options.hasIPDataChanged());
+            Assert.Equal("Gate", options.getWiFiData().wifiNetworkName);
+            options.Dispose();
+        }
+    }
+}
