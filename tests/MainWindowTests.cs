@@ -106,6 +106,24 @@ namespace RalriDor.Tests
                     Ui.Click(ip, "btnOK");
                 });
                 Ui.Click(options, "btnSetReaderIPAddress");
+
+                Ui.Key(options, Keys.Alt | Keys.K, "AdditionalOptions_KeyDown");
+                Ui.OnShown<OSDPKeyEntry>(key =>
+                {
+                    for (int i = 0; i < 16; i++)
+                        Ui.Get<TextBox>(key, "tbKeyEntry" + i).Text = "A";
+                    Ui.Click(key, "btnOK");
+                });
+                Ui.Click(options, "btnSetOSDPKey");
+
+                Ui.Key(options, Keys.Alt | Keys.U, "AdditionalOptions_KeyDown");
+                Ui.OnShown<ReaderID>(id =>
+                {
+                    Ui.Get<CheckBox>(id, "cbOverride").Checked = true;
+                    Ui.Get<NumericUpDown>(id, "numSerialNumber").Value = 2001;
+                    Ui.Click(id, "btnOK");
+                });
+                Ui.Click(options, "btnReaderID");
                 Ui.Click(options, "btnOK");
             });
             Ui.Click(mainWindow, "btnAdditionalOptions");
@@ -113,7 +131,8 @@ namespace RalriDor.Tests
             waitForQuery("set debug_level 2");
             string[] sets = peer.Received.Where(l => l.StartsWith("set ")).ToArray();
             Assert.Equal(new[] { "set ip_address 10.1.2.3", "set ip_netmask 255.255.255.0", "set ip_gateway 192.168.1.1",
-                "set ip_port 6000", "set debug_level 2" }, sets);
+                "set ip_port 6000", "set reader_id 3,12,2001,900S,15,1", "set osdp_key " + string.Concat(Enumerable.Repeat("41", 16)),
+                "set debug_level 2" }, sets);
             Assert.Equal("00:1A:2B:3C:4D:5E", sMACShown);
             // RF testing writes to the serial port, so it is not offered over TCP.
             Assert.False(bRFTestOffered);
