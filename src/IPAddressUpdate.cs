@@ -59,27 +59,6 @@ namespace RalriDor
             return int.Parse(tbTCPPort.Text);
         }
 
-        /// <summary>
-        /// Accepts only digits, and only while the resulting port stays within 0 to 65535. Control
-        /// keys such as backspace pass through.
-        /// </summary>
-        private void tbTCPPort_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            if (char.IsControl(e.KeyChar))
-                return;
-
-            if (int.TryParse(e.KeyChar.ToString(), out int result))
-            {
-                string sNewStr = tbTCPPort.Text.Substring(0, tbTCPPort.SelectionStart) + result + tbTCPPort.Text.Substring(tbTCPPort.SelectionStart);
-                int nTCPValue = 0;
-                int.TryParse(sNewStr, out nTCPValue);
-                if (nTCPValue > 0xffff)
-                    e.Handled = true;
-            }
-            else
-                e.Handled = true;
-        }
-
         private void btnOK_Click(object sender, System.EventArgs e)
         {
             DialogResult = DialogResult.OK;
@@ -194,7 +173,7 @@ namespace RalriDor
             tbTCPPort.Name = "tbTCPPort";
             tbTCPPort.Size = new System.Drawing.Size(100, 20);
             tbTCPPort.TabIndex = 9;
-            tbTCPPort.KeyPress += tbTCPPort_KeyPress;
+            tbTCPPort.KeyPress += WiFiUpdate.tbTCPPort_KeyPress;
             // 
             // btnOK
             // 

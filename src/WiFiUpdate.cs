@@ -78,10 +78,11 @@ namespace RalriDor
 
         /// <summary>
         /// Accepts only digits, and only while the resulting port stays within 0 to 65535. Control
-        /// keys such as backspace pass through.
+        /// keys such as backspace pass through. IPAddressUpdate's port box uses it too.
         /// </summary>
-        private void tbTCPPort_KeyPress(object sender, KeyPressEventArgs e)
+        internal static void tbTCPPort_KeyPress(object sender, KeyPressEventArgs e)
         {
+            TextBox tbTCPPort = (TextBox)sender;
             if (char.IsControl(e.KeyChar))
                 return;
 
