@@ -145,14 +145,18 @@ namespace RalriDor
 
         private void commWriteLine(string sData)
         {
-            // Serial is used when it is open, as in the dialogs.
+            // Serial is used when it is open, and TCP send errors are swallowed, as in the dialogs.
             if (serialPort1.IsOpen)
             {
                 serialPort1.WriteLine(sData);
             }
             else if (null != tcpSender)
             {
-                tcpSender.send(sData);
+                try
+                {
+                    tcpSender.send(sData);
+                }
+                catch { }
             }
         }
 
