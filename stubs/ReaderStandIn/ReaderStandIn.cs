@@ -152,9 +152,8 @@ class ReaderStandIn
                 output.Write(data, 0, data.Length);
                 output.Flush();
             }
-            catch (IOException)
+            catch (IOException)  // link gone: serve drops it
             {
-                links.Remove(output);
             }
         }
     }
@@ -367,29 +366,18 @@ class ReaderStandIn
                 case 0x02:  // GET_ID
                     write(output, ACK, 1, 0x04, 0x10, ACK);
                     break;
-                case 0x43:  // ERASE: count - 1 then the pages, or 0xFF for all
-                case 0x44:  // EXT_ERASE: the same in 16-bit words
+                case 0x43:  // ERASE: count - 1, then the pages
                 {
                     write(output, ACK);
-                    int nWidth = (0x43 == nCommand) ? 1 : 2;
-                    byte[] count = readBytes(input, nWidth);
-                    int nCount = (1 == nWidth) ? count[0] : (count[0] << 8 | count[1]);
-                    if ((1 == nWidth && 0xFF == nCount) || (2 == nWidth && 0xFFF0 <= nCount))
-                    {
-                        bool bGlobalOK = readByte(input) == (count[0] ^ (nWidth == 2 ? count[1] : 0));
-                        Console.WriteLine("bootloader: mass erase");
-                        flash.Clear();
-                        write(output, bGlobalOK ? ACK : NACK);
-                        break;
-                    }
-                    byte[] pages = readChecked(input, (nCount + 1) * nWidth, (byte)(count[0] ^ (nWidth == 2 ? count[1] : 0)));
+                    int nCount = readByte(input) + 1;
+                    byte[] pages = readChecked(input, nCount, (byte)(nCount - 1));
                     if (null == pages)
                     {
                         write(output, NACK);
                         break;
                     }
-                    for (int i = 0; i < pages.Length; i += nWidth)
-                        Console.WriteLine("bootloader: erased page " + ((1 == nWidth) ? pages[i] : (pages[i] << 8 | pages[i + 1])));
+                    foreach (byte nPage in pages)
+                        Console.WriteLine("bootloader: erased page " + nPage);
                     write(output, ACK);
                     break;
                 }
