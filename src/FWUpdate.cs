@@ -161,7 +161,7 @@ namespace RalriDor
                 bool bParseHeader = false;
 
                 // Layout: header text before the first '%' holds the colon-separated file
-                // information. Bytes from the '%' to the '#' become the hex image, and the bytes
+                // information. Bytes between the '%' and the '#' become the hex image, and the bytes
                 // past the '#' become the binary image. Without a '%' the header runs up to the
                 // '#'.
                 foreach (byte b in theFile)
@@ -172,6 +172,7 @@ namespace RalriDor
                         nHexEndLine++;
                         bHexBlock = true;
                         bParseHeader = true;
+                        continue;
                     }
                     if (('#' == b))
                     {

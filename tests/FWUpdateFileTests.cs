@@ -23,7 +23,7 @@ namespace RalriDor.Tests
             string sPath = Path.GetTempFileName();
             using (FileStream file = File.Create(sPath))
             {
-                byte[] head = Encoding.ASCII.GetBytes(sHeader + ((null == sHex) ? "#" : "%" + sHex + "#\n"));
+                byte[] head = Encoding.ASCII.GetBytes(sHeader + ((null == sHex) ? "#" : "%" + sHex + "#"));
                 file.Write(head, 0, head.Length);
                 file.Write(image, 0, image.Length);
             }
@@ -62,6 +62,11 @@ namespace RalriDor.Tests
                 FWUpdate fwUpdate = new FWUpdate(serialPort, null, "9505.2", "3.2.5", "900S");
                 typeof(FWUpdate).GetField("fileName", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(fwUpdate, sPath);
                 Assert.Equal(bPasses, (bool)Ui.Call(fwUpdate, "parseFile", sPath));
+                // The binary image is the bytes after '#', whole; the hex block runs from '%' to '#'.
+                if (bPasses)
+                    Assert.Equal(Image, Ui.Get<byte[]>(fwUpdate, "theBinFile"));
+                if (bPasses && bHexBlock)
+                    Assert.Equal(HexLines(Image), Encoding.ASCII.GetString(Ui.Get<byte[]>(fwUpdate, "theHexFile")));
                 fwUpdate.Dispose();
             }
             File.Delete(sPath);
