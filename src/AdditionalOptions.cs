@@ -229,20 +229,18 @@ namespace RalriDor
         }
 
         /// <summary>
-        /// Reading the key clears the entry form's changed flag, so hasOSDPKeyDataChanged returns
-        /// false afterwards. Check that first, then read.
+        /// The key last accepted with OK in the key dialog. Reading it clears the changed flag, so
+        /// hasOSDPKeyDataChanged returns false afterwards. Check that first, then read.
         /// </summary>
         public string getOSDPKeyData()
         {
-            string sOSDPKeyData = osdpKeyEntryForm.getOSDPKeyData();
+            bOSDPKeyDataChanged = false;  // Clear the changed flag
 
-            osdpKeyEntryForm.clearOSDPKeyDataChanged();  // Clear the changed flag
-
-            return sOSDPKeyData;
+            return osdpKeyData;
         }
         public bool hasOSDPKeyDataChanged()
         {
-            return osdpKeyEntryForm.hasKeyDataChanged();
+            return bOSDPKeyDataChanged;
         }
 
         /// <summary>

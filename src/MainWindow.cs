@@ -381,6 +381,8 @@ namespace RalriDor
             additionalOptions.setConnected(bConnected);
             additionalOptions.setIsConnected(bConnected);
 
+            // Under Mono a close box hands back the result left from the last OK; None makes it a Cancel.
+            additionalOptions.DialogResult = DialogResult.None;
             DialogResult result = additionalOptions.ShowDialog();
             // The reader list may have been edited there.
             loadReaderIPList();

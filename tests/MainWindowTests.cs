@@ -139,6 +139,61 @@ namespace RalriDor.Tests
         }
 
         [Fact]
+        public void OnlyAnAcceptedKeyIsSentOnceAndClosingTheWindowCountsAsCancel()
+        {
+            void showOptions(Action<AdditionalOptions> act)
+            {
+                Ui.OnShown(act);
+                Ui.Click(mainWindow, "btnAdditionalOptions");
+            }
+            void enterKey(AdditionalOptions options, string sKeyButton)
+            {
+                Ui.Key(options, Keys.Alt | Keys.K, "AdditionalOptions_KeyDown");
+                Ui.OnShown<OSDPKeyEntry>(key =>
+                {
+                    for (int i = 0; i < 16; i++)
+                        Ui.Get<TextBox>(key, "tbKeyEntry" + i).Text = "B";
+                    Ui.Click(key, sKeyButton);
+                });
+                Ui.Click(options, "btnSetOSDPKey");
+            }
+
+            // A key cancelled in its own dialog, then OK.
+            showOptions(options =>
+            {
+                enterKey(options, "btnCancel");
+                Ui.Click(options, "btnOK");
+            });
+            // After that OK: an IP address and a debug level, then the close box.
+            showOptions(options =>
+            {
+                Ui.Key(options, Keys.Alt | Keys.D, "AdditionalOptions_KeyDown");
+                Ui.Get<ComboBox>(options, "cbDebugLevel").SelectedIndex = 2;
+                Ui.OnShown<IPAddressUpdate>(ip =>
+                {
+                    Ui.Get<IPAddressEntry>(ip, "ipAddressEntry").setIPAddress("10.1.2.3");
+                    Ui.Click(ip, "btnOK");
+                });
+                Ui.Click(options, "btnSetReaderIPAddress");
+                options.Close();
+            });
+            Ui.Pump(300);
+            Assert.DoesNotContain(peer.Received, l => l.StartsWith("set "));
+
+            // A key accepted with OK goes out once, and not again after the next OK.
+            string sKey = "set osdp_key " + string.Concat(Enumerable.Repeat("42", 16));
+            showOptions(options =>
+            {
+                enterKey(options, "btnOK");
+                Ui.Click(options, "btnOK");
+            });
+            waitForQuery(sKey);
+            showOptions(options => Ui.Click(options, "btnOK"));
+            Ui.Pump(300);
+            Assert.Equal(new[] { sKey }, peer.Received.Where(l => l.StartsWith("set ")));
+        }
+
+        [Fact]
         public void RadioRegionGetsTheReadersRepliesThroughTheMainWindow()
         {
             peer.Values["radio_region"] = "na";
