@@ -382,6 +382,7 @@ namespace RalriDor
             //we only need to do something if the user clicks OK, the rest is handled within Reader IP (also defaulting to saving the lastly connected reader)
             if (result != DialogResult.OK)
             {
+                readerIp.Dispose();
                 return;
             }
 
@@ -429,6 +430,7 @@ namespace RalriDor
                 // where it already is, so no duplicate is made.
                 readers.AppendChild(reader);
             }
+            readerIp.Dispose();
             //Save this as a record of what readers we are read into
             xmlDocumentReadIn.Save(path);
         }
@@ -572,6 +574,7 @@ namespace RalriDor
                 nSerialNumber = readerIDForm.getSerialNumber();
                 nFWVersion = readerIDForm.getFWVersion();
                 eModelNumber = readerIDForm.getModelNumber();
+                nOptionalFeaturesBM = readerIDForm.getOptionalFeaturesBM();
                 bReaderDataChanged = true;
             }
         }

@@ -648,45 +648,52 @@ namespace RalriDor
         {
             portName = serialPort1.PortName;
             baudRate = 115200;
-            // The port is closed so STBoot can open it by name, and it is reopened only after the
-            // jump. The bootloader always runs at 115200 baud, whatever the port was set to.
+            // The port is closed so STBoot can open it by name, and it is reopened when the
+            // bootloader is done, after the jump or after a failed step. The bootloader always runs
+            // at 115200 baud, whatever the port was set to.
             serialPort1.Close();   // close the comm port
-            using (STBoot stBoot = new STBoot())
+            try
             {
-                stBoot.Open(portName, baudRate);
-                await stBoot.Initialize();
+                using (STBoot stBoot = new STBoot())
+                {
+                    stBoot.Open(portName, baudRate);
+                    await stBoot.Initialize();
 
-                UpdateStatus(false, string.Format("Connected: Ver: {0}, PID: 0x{1:X4}", stBoot.Version, stBoot.ProductID));
+                    UpdateStatus(false, string.Format("Connected: Ver: {0}, PID: 0x{1:X4}", stBoot.Version, stBoot.ProductID));
                 
-                await Task.Delay(500);
+                    await Task.Delay(500);
 
-                UpdateStatus(false, "Erasing...");
-                // Pages 0 to 7 are erased one at a time. The progress values after each page are
-                // fixed steps, not computed from sizes.
-                await stBoot.ErasePage(0);
-                UpdateProgress(3);
-                await stBoot.ErasePage(1);
-                UpdateProgress(6);
-                await stBoot.ErasePage(2);
-                UpdateProgress(12);
-                await stBoot.ErasePage(3);
-                UpdateProgress(18);
-                await stBoot.ErasePage(4);
-                UpdateProgress(20);
-                await stBoot.ErasePage(5);
-                UpdateProgress(46);
-                await stBoot.ErasePage(6);
-                UpdateProgress(73);
-                await stBoot.ErasePage(7);
-                UpdateProgress(100);
+                    UpdateStatus(false, "Erasing...");
+                    // Pages 0 to 7 are erased one at a time. The progress values after each page are
+                    // fixed steps, not computed from sizes.
+                    await stBoot.ErasePage(0);
+                    UpdateProgress(3);
+                    await stBoot.ErasePage(1);
+                    UpdateProgress(6);
+                    await stBoot.ErasePage(2);
+                    UpdateProgress(12);
+                    await stBoot.ErasePage(3);
+                    UpdateProgress(18);
+                    await stBoot.ErasePage(4);
+                    UpdateProgress(20);
+                    await stBoot.ErasePage(5);
+                    UpdateProgress(46);
+                    await stBoot.ErasePage(6);
+                    UpdateProgress(73);
+                    await stBoot.ErasePage(7);
+                    UpdateProgress(100);
                 
                
-                UpdateStatus(false, "Programming...");
-                var progressHandler = new Progress<STBootProgress>(UpdateProgress);
-                await stBoot.WriteMemory(address, bin, 0, bin.Length, progressHandler, CancellationToken.None);
-                UpdateStatus(false, string.Format("Success: {0} bytes written", bin.Length));
-                await stBoot.Jump(jumpAddress);
-                stBoot.Close();
+                    UpdateStatus(false, "Programming...");
+                    var progressHandler = new Progress<STBootProgress>(UpdateProgress);
+                    await stBoot.WriteMemory(address, bin, 0, bin.Length, progressHandler, CancellationToken.None);
+                    UpdateStatus(false, string.Format("Success: {0} bytes written", bin.Length));
+                    await stBoot.Jump(jumpAddress);
+                    stBoot.Close();
+                }
+            }
+            finally
+            {
                 serialPort1.Open();
             }
         }

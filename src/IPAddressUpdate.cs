@@ -55,12 +55,18 @@ namespace RalriDor
 
         public int getPortNumber()
         {
-            // This throws if the port box is empty, because int.Parse needs at least one digit.
+            // int.Parse needs at least one digit, so OK keeps the dialog open while the port box is
+            // empty.
             return int.Parse(tbTCPPort.Text);
         }
 
         private void btnOK_Click(object sender, System.EventArgs e)
         {
+            if ("" == tbTCPPort.Text)
+            {
+                tbTCPPort.Focus();
+                return;
+            }
             DialogResult = DialogResult.OK;
         }
 

@@ -21,7 +21,7 @@ namespace RalriDor
             ipAddress = "";
             ipGateway = "";
             ipNetmask = "";
-            ipNetmask = "";
+            ipMACAddress = "";
             nTCPPort = 0;
         }
 

@@ -30,9 +30,10 @@ namespace RalriDor
                 lblEndData.Text = "";
             }
             // Setting Checked above already ran the CheckedChanged handler with start still 0, so
-            // the end minimum is 1 here. Values outside Minimum..Maximum throw.
+            // the end minimum is 1 here. Values outside Minimum..Maximum throw. A single value
+            // leaves the disabled end box at 0.
             numRangeStart.Value = nInitialRangeStart;
-            numRangeEnd.Value = nInitialRangeEnd;
+            numRangeEnd.Value = Math.Max(nInitialRangeEnd, 0);
         }
 
         public bool isDataRange()
@@ -67,10 +68,11 @@ namespace RalriDor
                 lblStartData.Text = "Starting " + szDataName;
                 lblEndData.Text = "Ending " + szDataName;
                 numRangeEnd.Enabled = true;
-                // The end is forced one above the start, so a range always covers at least two
-                // values. For example, start 5 gives end 6 with minimum 6.
-                numRangeEnd.Value = numRangeStart.Value + 1;
-                numRangeEnd.Minimum = numRangeStart.Value + 1;
+                // The end is forced one above the start, but not above the maximum, so a range
+                // covers at least two values unless the start is the maximum. For example, start 5
+                // gives end 6 with minimum 6.
+                numRangeEnd.Value = Math.Min(numRangeStart.Value + 1, numRangeEnd.Maximum);
+                numRangeEnd.Minimum = Math.Min(numRangeStart.Value + 1, numRangeEnd.Maximum);
             }
             else
             {
@@ -82,8 +84,9 @@ namespace RalriDor
 
         private void numRangeStart_Leave(object sender, EventArgs e)
         {
-            // Raising Minimum above the current end also raises the end value to match.
-            numRangeEnd.Minimum = numRangeStart.Value + 1;
+            // Raising Minimum above the current end also raises the end value to match. Minimum
+            // stays within Maximum, which a higher Minimum would raise.
+            numRangeEnd.Minimum = Math.Min(numRangeStart.Value + 1, numRangeEnd.Maximum);
         }
 
     }

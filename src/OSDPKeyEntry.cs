@@ -219,9 +219,9 @@ namespace RalriDor {
 
             bool bRetVal = false;
             
-            // One character per byte. The MaxLength of 2 lets a second character be typed, which
-            // fails here.
-            if( 1 == theText.Length ) {
+            // One character per byte, so its code must fit in a byte. The MaxLength of 2 lets a
+            // second character be typed, which fails here.
+            if( 1 == theText.Length && 0xFF >= theText[0] ) {
                 bRetVal = true;
             }
             

@@ -422,7 +422,7 @@ namespace RalriDor
                         sCommand = sCommand + "," + lbChannels.Items[nChannelIndex].ToString();
                     }
 
-                    FileStream fileStream = new FileStream(ofdChannels.FileName, FileMode.OpenOrCreate, FileAccess.Write);
+                    FileStream fileStream = new FileStream(ofdChannels.FileName, FileMode.Create, FileAccess.Write);
 
                     using (var streamWriter = new StreamWriter(fileStream, Encoding.UTF8))
                     {
@@ -431,7 +431,10 @@ namespace RalriDor
                     fileStream.Close();
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Channels not saved");
+            }
         }
 
         /// <summary>
@@ -482,7 +485,7 @@ namespace RalriDor
                 DialogResult dlgResult = MessageBox.Show("Are you sure?", "Delete " + nChannelValue.ToString(), MessageBoxButtons.YesNo);
                 if (DialogResult.Yes == dlgResult)
                 {
-                    lbChannels.Items.Remove(nChannelValue);
+                    lbChannels.Items.RemoveAt(lbChannels.SelectedIndex);
                     lbChannels.Invalidate();
                 }
             }

@@ -251,9 +251,9 @@ namespace RalriDor
 
         /// <summary>
         /// Control keys such as Backspace pass through, and any other non-digit is rejected. A
-        /// digit is kept only if inserting it at the caret leaves the number at most 65535. For
-        /// example, "6553" plus "5" gives 65535 and is kept, while "6553" plus "6" gives 65536 and
-        /// is rejected.
+        /// digit is kept only if putting it in place of the selection, or at the caret, leaves the
+        /// number at most 65535. For example, "6553" plus "5" gives 65535 and is kept, while "6553"
+        /// plus "6" gives 65536 and is rejected.
         /// </summary>
         private void tbPortNum_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -263,7 +263,7 @@ namespace RalriDor
             int n;
             if (Int32.TryParse(e.KeyChar.ToString(), out n))
             {
-                string sText = tbPortNum.Text.Substring(0, tbPortNum.SelectionStart) + n.ToString() + tbPortNum.Text.Substring(tbPortNum.SelectionStart);
+                string sText = tbPortNum.Text.Substring(0, tbPortNum.SelectionStart) + n.ToString() + tbPortNum.Text.Substring(tbPortNum.SelectionStart + tbPortNum.SelectionLength);
 
                 int nPort = 0;
                 Int32.TryParse(sText, out nPort);

@@ -81,7 +81,7 @@ namespace RalriDor
 
             bClearTemperatureHistory = false;
 
-            lbRadioStatusValue.Text = sRFIDStatus;
+            lbRadioStatusValue.Text = sRadioStatus;
             lbRFIDProcessorStatusValue.Text = sRFIDProcessor;
 
             // Hide this button until needed

@@ -138,6 +138,7 @@ namespace RalriDor
 			string			sData;
 			SizeF			textSize;
 			Font			newFont;
+			Font			oldFont;
 			double			dHeightRatio;
 			double			dWidthRatio;
 			double			dRatio;
@@ -152,7 +153,13 @@ namespace RalriDor
 			dWidthRatio = pnlTagInfoDisplay.Width / textSize.Width;
 			dRatio = (dHeightRatio < dWidthRatio) ? dHeightRatio : dWidthRatio;
 			newFont = new Font(maxFont.FontFamily,(float)(maxFont.Size * dRatio));
+			maxFont.Dispose();
+			oldFont = lblData.Font;
 			lblData.Font = newFont;
+			// Before the first paint the label has no font of its own and shows the window's,
+			// which stays.
+			if(oldFont != pnlTagInfoDisplay.Font)
+				oldFont.Dispose();
 			lblData.Left = 10;
 			// Centred vertically using the height of the new font.
 			lblData.Top = pnlTagInfoDisplay.Height / 2 - newFont.Height / 2;
@@ -195,14 +202,14 @@ namespace RalriDor
 			{
 			bShowCaption = true;
 			pnlCaption.Invalidate();
-			pnlCloseButton.Invalidate();
+			pnlButtons.Invalidate(true);
 			pnlCaption.Cursor = Cursors.Hand;
 			}
 
 		private void pnlCaption_MouseLeave(object sender, System.EventArgs e)
 			{
 			bShowCaption = false;
-			pnlCaption.Invalidate();
+			pnlCaption.Invalidate(true);
 			}
 
 		private void pnlSizeGrip_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -227,14 +234,15 @@ namespace RalriDor
 
 		/// <summary>
 		/// The window's bottom-right corner follows the cursor, and the buttons and grip are moved
-		/// to the new edges.
+		/// to the new edges. The window keeps room for the buttons across and for the caption bar
+		/// above the grip.
 		/// </summary>
 		private void pnlSizeGrip_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
 			{
 			if(bSizePanel)
 				{
-				Width = Cursor.Position.X - Left;
-				Height = Cursor.Position.Y - Top;
+				Width = Math.Max(Cursor.Position.X - Left,pnlButtons.Width + 10);
+				Height = Math.Max(Cursor.Position.Y - Top,cCaption + pnlSizeGrip.Height);
 				pnlButtons.Location = new Point(Width - pnlButtons.Width - 10,0);
 				pnlSizeGrip.Left = Width - pnlSizeGrip.Width;
 				pnlSizeGrip.Top = Height - pnlSizeGrip.Height;
@@ -291,6 +299,7 @@ namespace RalriDor
 				p4 = new Point(pnlCloseButton.Width - dx,dy);
 				e.Graphics.DrawLine(mPen,p1,p2);
 				e.Graphics.DrawLine(mPen,p3,p4);
+				mPen.Dispose();
 				}
 			}
 
@@ -298,14 +307,14 @@ namespace RalriDor
 			{
 			bShowCaption = true;
 			pnlCaption.Invalidate();
-			pnlButtons.Invalidate();
+			pnlButtons.Invalidate(true);
 			}
 
 		private void pnlCloseButton_MouseLeave(object sender, System.EventArgs e)
 			{
 			bShowCaption = false;
 			pnlCaption.Invalidate();
-			pnlButtons.Invalidate();
+			pnlButtons.Invalidate(true);
 			}
 
 		private void pnlCloseButton_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -339,6 +348,7 @@ namespace RalriDor
 				e.Graphics.DrawLine(mPen,p2,p3);
 				e.Graphics.DrawLine(mPen,p3,p4);
 				e.Graphics.DrawLine(mPen,p4,p1);
+				mPen.Dispose();
 				}
 			}
 
@@ -346,14 +356,14 @@ namespace RalriDor
 			{
 			bShowCaption = true;
 			pnlCaption.Invalidate();
-			pnlButtons.Invalidate();
+			pnlButtons.Invalidate(true);
 			}
 
 		private void pnlMaximizeButton_MouseLeave(object sender, System.EventArgs e)
 			{
 			bShowCaption = false;
 			pnlCaption.Invalidate();
-			pnlButtons.Invalidate();
+			pnlButtons.Invalidate(true);
 			}
 
 		private void pnlMaximizeButton_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -380,6 +390,7 @@ namespace RalriDor
 				p1 = new Point(dx,pnlCloseButton.Height - dy);
 				p2 = new Point(pnlCloseButton.Width - dx,pnlCloseButton.Height - dy);
 				e.Graphics.DrawLine(mPen,p1,p2);
+				mPen.Dispose();
 				}
 			}
 
@@ -387,14 +398,14 @@ namespace RalriDor
 			{
 			bShowCaption = true;
 			pnlCaption.Invalidate();
-			pnlButtons.Invalidate();
+			pnlButtons.Invalidate(true);
 			}
 
 		private void pnlMinimizeButton_MouseLeave(object sender, System.EventArgs e)
 			{
 			bShowCaption = false;
 			pnlCaption.Invalidate();
-			pnlButtons.Invalidate();
+			pnlButtons.Invalidate(true);
 			}
 
 		private void pnlMinimizeButton_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)

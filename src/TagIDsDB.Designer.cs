@@ -99,7 +99,7 @@ namespace RalriDor
             // tagIDsSaveFileDialog
             // 
             this.tagIDsSaveFileDialog.DefaultExt = "csv";
-            this.tagIDsSaveFileDialog.Filter = "\"Tag files (.csv)|*.csv|All Files|*.*\"";
+            this.tagIDsSaveFileDialog.Filter = "Tag files (.csv)|*.csv|All Files|*.*";
             // 
             // btnFetchFromReader
             // 

@@ -84,13 +84,19 @@ namespace RalriDor
             {
                 if (null != tcpSender)
                 {
-                    // TCP send errors are discarded, so a timed sequence carries on to its end.
+                    // A TCP send error ends the timed sequence and is shown, so the table keeps its
+                    // unsaved flag.
                     try
                     {
                         tcpSender.send(sData);
                     }
                     catch (Exception ex)
-                    { }
+                    {
+                        getTagIDsTimer.Stop();
+                        setTagIDsTimer.Stop();
+                        Application.UseWaitCursor = false;
+                        MessageBox.Show(ex.Message, "Not sent to reader");
+                    }
                 }
             }
         }
@@ -241,6 +247,7 @@ namespace RalriDor
                                    MessageBoxButtons.OKCancel);
                 if (DialogResult.OK != res)
                     return; // We don't want to exit...
+                bDataChanged = false;  // answered: the closing handler does not ask again
             }
 
             this.DialogResult = DialogResult.Cancel;
@@ -348,8 +355,13 @@ namespace RalriDor
             {
                 if (0 == nGetParameterIndex)
                 {
+                    nTagIDs = -1;  // until the count reply arrives
                     commWriteLine("get tid_count ");
                     nGetParameterIndex++;
+                }
+                else if (0 > nTagIDs)
+                {
+                    // The ticks wait for the count before asking for the entries.
                 }
                 else if ((nGetParameterIndex) < (nTagIDs + 1))
                 {
@@ -478,6 +490,7 @@ namespace RalriDor
             // 0".
             nTagIDs = 0;
             lbAllowedTagIDs.Items.Clear();
+            bDataChanged = true;
             countTagsUsed();
         }
 

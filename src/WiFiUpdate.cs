@@ -72,7 +72,8 @@ namespace RalriDor
 
         public int getPortNumber()
         {
-            // This throws if the port box is empty, because int.Parse needs at least one digit.
+            // int.Parse needs at least one digit, so OK keeps the dialog open while the port box is
+            // empty.
             return int.Parse(tbTCPPort.Text);
         }
 
@@ -88,9 +89,9 @@ namespace RalriDor
 
             if (int.TryParse(e.KeyChar.ToString(), out int result))
             {
-                // Builds the text as it would look with the digit inserted at the caret. For
-                // example, "6553" plus "6" at the end gives 65536, which is rejected.
-                string sNewStr = tbTCPPort.Text.Substring(0, tbTCPPort.SelectionStart) + result + tbTCPPort.Text.Substring(tbTCPPort.SelectionStart);
+                // Builds the text as it would look with the digit in place of the selection, or at
+                // the caret. For example, "6553" plus "6" at the end gives 65536, which is rejected.
+                string sNewStr = tbTCPPort.Text.Substring(0, tbTCPPort.SelectionStart) + result + tbTCPPort.Text.Substring(tbTCPPort.SelectionStart + tbTCPPort.SelectionLength);
                 int nTCPValue = 0;
                 int.TryParse(sNewStr, out nTCPValue);
                 if (nTCPValue > 0xffff)
@@ -105,6 +106,11 @@ namespace RalriDor
         /// </summary>
         private void btnOK_Click(object sender, System.EventArgs e)
         {
+            if ("" == tbTCPPort.Text)
+            {
+                tbTCPPort.Focus();
+                return;
+            }
             // update value
             DialogResult = DialogResult.OK;
         }

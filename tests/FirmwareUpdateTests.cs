@@ -32,6 +32,15 @@ namespace RalriDor.Tests
             Ui.Click(mainWindow, "btnAdditionalOptions");
         }
 
+        static MainWindow connectSerial(StandIn standIn)
+        {
+            MainWindow mainWindow = new MainWindow();
+            mainWindow.Show();
+            Ui.Get<ComboBox>(mainWindow, "cbSerialPort").Text = standIn.ToolLink;
+            Ui.Click(mainWindow, "btnConnectSerial");
+            return mainWindow;
+        }
+
         static string state(FWUpdate fwUpdate)
         {
             return Ui.Text(fwUpdate, "lbUpdateState");
@@ -44,10 +53,7 @@ namespace RalriDor.Tests
             string sFile = FWUpdateFileTests.WriteFile("1:3.3.0:2026-12-01:" + Crc16.ComputeChecksum(image).ToString("X4"), null, image);
             using (StandIn standIn = new StandIn("--hw-revision", "9505.1"))
             {
-                MainWindow mainWindow = new MainWindow();
-                mainWindow.Show();
-                Ui.Get<ComboBox>(mainWindow, "cbSerialPort").Text = standIn.ToolLink;
-                Ui.Click(mainWindow, "btnConnectSerial");
+                MainWindow mainWindow = connectSerial(standIn);
                 string sStatus = null;
                 updateFirmware(mainWindow, sFile, fwUpdate =>
                 {
@@ -68,6 +74,32 @@ namespace RalriDor.Tests
                 Assert.Contains("bootloader: go 0x08000000, 600 bytes written", output);
                 // The last block is padded to whole 32-bit words.
                 Assert.Equal(image.Concat(new byte[] { 0xFF, 0xFF }), File.ReadAllBytes(standIn.FlashDump));
+            }
+            File.Delete(sFile);
+        }
+
+        [Fact]
+        public void ABootloaderThatStopsAnsweringGivesTheSerialPortBack()
+        {
+            byte[] image = FWUpdateFileTests.Image.Take(598).ToArray();
+            string sFile = FWUpdateFileTests.WriteFile("1:3.3.0:2026-12-01:" + Crc16.ComputeChecksum(image).ToString("X4"), null, image);
+            using (StandIn standIn = new StandIn("--hw-revision", "9505.1"))
+            {
+                MainWindow mainWindow = connectSerial(standIn);
+                string sStatus = null;
+                updateFirmware(mainWindow, sFile, fwUpdate =>
+                {
+                    Ui.Click(fwUpdate, "btnUpdate");
+                    Ui.PumpUntil(() => standIn.Output.Contains("bootloader started on the serial link"));
+                    standIn.Pause();
+                    Ui.PumpUntil(() => Ui.Get<Button>(fwUpdate, "btnClose").Enabled, 30000);
+                    sStatus = Ui.Get<StatusStrip>(fwUpdate, "statusStrip1").Items[0].Text;
+                });
+                bool bPortOpen = Ui.Get<System.IO.Ports.SerialPort>(mainWindow, "serialPort1").IsOpen;
+                mainWindow.Close();
+
+                Assert.DoesNotContain("Success", sStatus);
+                Assert.True(bPortOpen);
             }
             File.Delete(sFile);
         }

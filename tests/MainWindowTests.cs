@@ -75,7 +75,7 @@ namespace RalriDor.Tests
             string[] shown = null;
             Ui.OnShown<Status>(status =>
             {
-                shown = new[] { "lbRFIDProcessorStatusValue", "lblRFIDTemperatureValue", "lblReconnectionsValue",
+                shown = new[] { "lbRadioStatusValue", "lbRFIDProcessorStatusValue", "lblRFIDTemperatureValue", "lblReconnectionsValue",
                     "lblPowerAtRadioMaxTempValue", "lblIPAddress", "lblMACAddress", "lblTCPPort", "lblWiFiAvailable" }
                     .Select(l => Ui.Text(status, l)).ToArray();
                 Ui.Key(status, Keys.Alt | Keys.C, "Status_KeyDown");
@@ -84,7 +84,7 @@ namespace RalriDor.Tests
             });
             Ui.Click(mainWindow, "btnStatus");
 
-            Assert.Equal(new[] { "Idle", "41°C (105°F)", "2", "27 dBM", "192.168.1.50", "00:1A:2B:3C:4D:5E", "5100", "No" }, shown);
+            Assert.Equal(new[] { "OK", "Idle", "41°C (105°F)", "2", "27 dBM", "192.168.1.50", "00:1A:2B:3C:4D:5E", "5100", "No" }, shown);
             waitForQuery("set clear_temperature_history");
         }
 
@@ -229,7 +229,6 @@ namespace RalriDor.Tests
         [Fact]
         public void TagIDsFetchesTheTableForTheReadersFacilityCodes()
         {
-            peer.Replies["get tid_count"] = "get tid_count 2";
             peer.Replies["get tid_data 0"] = "get tid_data 0,5-7";
             peer.Replies["get tid_data 1"] = "get tid_data 1,9";
             Button btnTagIDs = Ui.Get<Button>(mainWindow, "btnTagIDs");
@@ -239,12 +238,45 @@ namespace RalriDor.Tests
 
             string sFacilityCodes = null;
             int[] tagIDs = null;
+            int[] added = null;
+            bool[] asked = { false, false };
+            void answerOK(int nQuestion, string sTitle)
+            {
+                Ui.OnShown<Form>(message =>
+                {
+                    asked[nQuestion] = true;
+                    message.Controls.OfType<Button>().Single(b => "OK" == b.Text).PerformClick();
+                }, sTitle);
+            }
             Ui.OnShown<TagIDSDB>(tags =>
             {
                 ListBox lbAllowedTagIDs = Ui.Get<ListBox>(tags, "lbAllowedTagIDs");
+                // The count comes later than the next 200 ms tick.
+                Ui.PumpUntil(() => peer.Received.Contains("get tid_count"));
+                Ui.Pump(500);
+                peer.Send("get tid_count 2");
                 Ui.PumpUntil(() => !Ui.Get<Timer>(tags, "getTagIDsTimer").Enabled);
                 tagIDs = lbAllowedTagIDs.Items.Cast<int>().ToArray();
                 sFacilityCodes = Ui.Text(tags, "lblForFacilityCode");
+
+                // A range that starts at the highest tag ID ends there.
+                Ui.OnShown<InputIntegerRange>(range =>
+                {
+                    Ui.Get<NumericUpDown>(range, "numRangeStart").Value = 65535;
+                    Ui.Call(range, "numRangeStart_Leave", range, System.EventArgs.Empty);
+                    Ui.Get<CheckBox>(range, "cbEnterRange").Checked = true;
+                    Ui.Click(range, "btnOK");
+                });
+                Ui.Click(tags, "btnAdd");
+                added = lbAllowedTagIDs.Items.Cast<int>().Except(tagIDs).ToArray();
+
+                // The link drops while the table is sent: the send stops, says so, and the table
+                // stays unsaved.
+                peer.Dispose();
+                answerOK(0, "Not sent to reader");
+                Ui.Click(tags, "btnSendToReader");
+                Ui.PumpUntil(() => asked[0] && !Ui.Get<Timer>(tags, "setTagIDsTimer").Enabled);
+                answerOK(1, "Data not saved");
                 Ui.Click(tags, "btnClose");
             });
             btnTagIDs.PerformClick();
@@ -252,6 +284,8 @@ namespace RalriDor.Tests
 
             Assert.Equal(new[] { 5, 6, 7, 9 }, tagIDs);
             Assert.Equal("For Facility Code: 12,40", sFacilityCodes);
+            Assert.Equal(new[] { 65535 }, added);
+            Assert.Equal(new[] { true, true }, asked);
             Assert.False(btnTagIDs.Visible);
         }
 
@@ -290,6 +324,16 @@ namespace RalriDor.Tests
             Assert.Equal(new[] { "EMX 26-bit", "?", "?" }, show("tag 1 1A32"));
             Assert.Equal(new[] { "EMX 30-bit", "?", "?" }, show("tag 2 1A32087080"));
             Assert.Equal("FC: 100  ID:  4321", Ui.Text(tagDataDisplay, "lblData"));
+
+            // The size grip dragged above and left of the window: the caption, its buttons and the
+            // grip keep their room, and the display still paints.
+            Ui.Call(tagDataDisplay, "pnlSizeGrip_MouseDown", tagDataDisplay, null);
+            Cursor.Position = new System.Drawing.Point(tagDataDisplay.Left - 10, tagDataDisplay.Top - 10);
+            Ui.Call(tagDataDisplay, "pnlSizeGrip_MouseMove", tagDataDisplay, null);
+            Ui.Call(tagDataDisplay, "pnlSizeGrip_MouseUp", tagDataDisplay, null);
+            tagDataDisplay.Refresh();
+            Assert.True(Ui.Get<Panel>(tagDataDisplay, "pnlSizeGrip").Top >= Ui.Get<Panel>(tagDataDisplay, "pnlCaption").Bottom);
+            Assert.True(0 <= Ui.Get<Panel>(tagDataDisplay, "pnlButtons").Left);
             tagDataDisplay.Close();
         }
     }

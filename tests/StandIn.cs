@@ -49,6 +49,14 @@ namespace RalriDor.Tests
             get { lock (output) return new List<string>(output); }
         }
 
+        /// <summary>
+        /// Stops the stand-in's process, so that from now on nothing answers on its links.
+        /// </summary>
+        public void Pause()
+        {
+            Process.Start(new ProcessStartInfo("sh", "-c \"kill -STOP " + reader.Id + "\"") { UseShellExecute = false }).WaitForExit();
+        }
+
         static void waitFor(Func<bool> done)
         {
             for (int i = 0; i < 200 && !done(); i++)

@@ -18,14 +18,15 @@ namespace RalriDor.Tests
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
         /// <summary>
-        /// Runs act on the next visible form of type T once it is shown.
+        /// Runs act on the next visible form of type T, with the title sTitle when one is given,
+        /// once it is shown.
         /// </summary>
-        public static void OnShown<T>(Action<T> act) where T : Form
+        public static void OnShown<T>(Action<T> act, string sTitle = null) where T : Form
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (null == sTitle || sTitle == f.Text));
                 if (null == form)
                     return;
                 timer.Stop();
