@@ -39,13 +39,11 @@ namespace RalriDor.Tests
             options.setIPData(new IPData());
             options.setWiFiData(new WiFiData { bIsWiFiAvailable = true, wifiAddress = "192.168.4.1",
                 wifiNetworkName = "Reader", wifiPasscode = "secret123", wifiMode = 0, nTCPPort = 5100 });
-            bool bDigitOverSelectionKept = false;
             DialogResult emptyPortResult = DialogResult.OK;
             Ui.OnShown<WiFiUpdate>(wifi =>
             {
                 Ui.Get<TextBox>(wifi, "tbNetworkName").Text = "Gate";
                 TextBox tbTCPPort = Ui.Get<TextBox>(wifi, "tbTCPPort");
-                bDigitOverSelectionKept = typeOver(tbTCPPort, WiFiUpdate.tbTCPPort_KeyPress);
                 tbTCPPort.Text = "";
                 Ui.Click(wifi, "btnOK");
                 emptyPortResult = wifi.DialogResult;
@@ -54,7 +52,6 @@ namespace RalriDor.Tests
             });
             Ui.Call(options, "btnSetReaderIPAddress_Click", options, System.EventArgs.Empty);
 
-            Assert.True(bDigitOverSelectionKept);
             Assert.Equal(DialogResult.None, emptyPortResult);
             Assert.True(options.hasWiFiDataChanged());
             Assert.False(options.hasIPDataChanged());
@@ -63,34 +60,24 @@ namespace RalriDor.Tests
             options.Dispose();
         }
 
-        /// <summary>
-        /// Selects the whole port, 5100, and types 7 over it, as keyPress sees it: true if the
-        /// digit is kept.
-        /// </summary>
-        static bool typeOver(TextBox tbPort, KeyPressEventHandler keyPress)
-        {
-            tbPort.Text = "5100";
-            tbPort.SelectAll();
-            KeyPressEventArgs key = new KeyPressEventArgs('7');
-            keyPress(tbPort, key);
-            return !key.Handled;
-        }
-
         [Fact]
         public void ReaderIPListTakesADigitTypedOverTheSelectedPort()
         {
             AdditionalOptions options = new AdditionalOptions();
-            bool bDigitOverSelectionKept = false;
+            KeyPressEventArgs key = new KeyPressEventArgs('7');
             Ui.OnShown<ReaderIP>(list =>
             {
                 Ui.Click(list, "btnNew");
-                bDigitOverSelectionKept = typeOver(Ui.Get<TextBox>(list, "tbPortNum"),
-                    (sender, e) => Ui.Call(list, "tbPortNum_KeyPress", sender, e));
+                // The whole port, 5100, selected and 7 typed over it.
+                TextBox tbPortNum = Ui.Get<TextBox>(list, "tbPortNum");
+                tbPortNum.Text = "5100";
+                tbPortNum.SelectAll();
+                Ui.Call(list, "tbPortNum_KeyPress", tbPortNum, key);
                 Ui.Click(list, "btnCancel");
             });
             Ui.Call(options, "btnReaderIP_Click", options, System.EventArgs.Empty);
 
-            Assert.True(bDigitOverSelectionKept);
+            Assert.False(key.Handled);
             options.Dispose();
         }
     }

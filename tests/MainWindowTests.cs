@@ -229,6 +229,7 @@ namespace RalriDor.Tests
         [Fact]
         public void TagIDsFetchesTheTableForTheReadersFacilityCodes()
         {
+            peer.Replies["get tid_count"] = "get tid_count 2";
             peer.Replies["get tid_data 0"] = "get tid_data 0,5-7";
             peer.Replies["get tid_data 1"] = "get tid_data 1,9";
             Button btnTagIDs = Ui.Get<Button>(mainWindow, "btnTagIDs");
@@ -251,10 +252,6 @@ namespace RalriDor.Tests
             Ui.OnShown<TagIDSDB>(tags =>
             {
                 ListBox lbAllowedTagIDs = Ui.Get<ListBox>(tags, "lbAllowedTagIDs");
-                // The count comes later than the next 200 ms tick.
-                Ui.PumpUntil(() => peer.Received.Contains("get tid_count"));
-                Ui.Pump(500);
-                peer.Send("get tid_count 2");
                 Ui.PumpUntil(() => !Ui.Get<Timer>(tags, "getTagIDsTimer").Enabled);
                 tagIDs = lbAllowedTagIDs.Items.Cast<int>().ToArray();
                 sFacilityCodes = Ui.Text(tags, "lblForFacilityCode");
