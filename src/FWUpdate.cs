@@ -31,7 +31,7 @@ namespace RalriDor
         string sCurrentModel;
         bool bOfflineUpdate;
 
-        int nUPdateFileFormat;
+        int nUpdateFileFormat;
         int nLastUpdateRecordID;
         long nBytesRead;
         long nHexBytesInFile;
@@ -74,7 +74,7 @@ namespace RalriDor
             this.theHexFile = new byte[10];
             this.theHexFileStream = null;
             this.szFileInformation = "";
-            this.nUPdateFileFormat = 0;
+            this.nUpdateFileFormat = 0;
 
             this.nLastUpdateRecordID = 0;
             this.nBytesRead = 0;
@@ -144,7 +144,7 @@ namespace RalriDor
         private bool parseFile(string szFileName)
         {
             bool bSuccess = false;
-            bool bModelMissmatch = false;
+            bool bModelMismatch = false;
 
             szFileInformation = "";
 
@@ -217,8 +217,8 @@ namespace RalriDor
 
                 // Field 0 is the format number. Format 1 is build:date:crc; formats 2 and 3 add a
                 // model field before the crc.
-                nUPdateFileFormat = Convert.ToInt32(bits[0]);
-                switch(nUPdateFileFormat)
+                nUpdateFileFormat = Convert.ToInt32(bits[0]);
+                switch(nUpdateFileFormat)
                 {
                     case 1:
                         lblBuildValue.Text = bits[1];
@@ -244,7 +244,7 @@ namespace RalriDor
                         {
                             if (System.Windows.Forms.DialogResult.OK != MessageBox.Show(lblModelValue.Text, "Not Selvaro Reader", MessageBoxButtons.OKCancel))
                             {
-                                bModelMissmatch = true;
+                                bModelMismatch = true;
                             }
                         }
                         // Format 2 files are always refused for readers on the record-upload path,
@@ -252,9 +252,9 @@ namespace RalriDor
                         if ( true == bOfflineUpdate )
                         {
                             MessageBox.Show(lblModelValue.Text, "Out of date update format", MessageBoxButtons.OK);
-                            bModelMissmatch = true;
+                            bModelMismatch = true;
                         }
-                        if (false == bModelMissmatch)
+                        if (false == bModelMismatch)
                         {
                             ushort nCRCV2 = UInt16.Parse(bits[4], NumberStyles.HexNumber);
                             uint uicomputedCRCV2 = Crc16.ComputeChecksum(theBinFile);
@@ -277,11 +277,11 @@ namespace RalriDor
                         {
                             if (System.Windows.Forms.DialogResult.OK != MessageBox.Show(bits[3], "Not SELVARO Reader", MessageBoxButtons.OKCancel))
                             {
-                                bModelMissmatch = true;
+                                bModelMismatch = true;
                             }
                         }
 
-                        if(false == bModelMissmatch)
+                        if(false == bModelMismatch)
                         {                            
                             switch(sCurrentModel)
                             {
@@ -732,8 +732,8 @@ namespace RalriDor
         {
             int iPercentage;
 
-            double dblSent = (double)nSent;
-            double dblTotal = (double)nTotal;
+            double dblSent = nSent;
+            double dblTotal = nTotal;
             // Double division, so 100 times a large count cannot overflow; e.g. 1500 of 6000 gives
             // 25.
             iPercentage = (int)(100d * (dblSent / dblTotal));
@@ -760,7 +760,7 @@ namespace RalriDor
 
         }
 
-        private void btlClose_Click(object sender, EventArgs e)
+        private void btnClose_Click(object sender, EventArgs e)
         {
             // Setting DialogResult on a modal form closes it. OK tells the caller that an update
             // or commit went through.

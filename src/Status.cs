@@ -192,7 +192,7 @@ namespace RalriDor
         {
             // Only Alt+C reveals and enables the hidden Clear History button. KeyPreview is set in
             // InitializeComponent so the form gets this key before the focused control does.
-            if (((int)e.KeyCode >= 65) && ((int)e.KeyCode <= 90) && e.Alt && e.KeyCode == Keys.C)
+            if (e.KeyCode >= Keys.A && e.KeyCode <= Keys.Z && e.Alt && e.KeyCode == Keys.C)
             {
                 btnClearTemperatureStats.Visible = true;
                 btnClearTemperatureStats.Enabled = true;
