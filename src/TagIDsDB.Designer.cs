@@ -123,7 +123,7 @@ namespace RalriDor
             // 
             // setTagIDsTimer
             // 
-            this.setTagIDsTimer.Tick += new System.EventHandler(this.setFacilityCodeTimer_Tick);
+            this.setTagIDsTimer.Tick += new System.EventHandler(this.setTagIDsTimer_Tick);
             // 
             // getTagIDsTimer
             // 

@@ -126,32 +126,29 @@ namespace RalriDor
 
         private void parseDataReceived(string sInput)
         {
-            string[] tempString;
-            int nTemp;
+            string[] sInputParts;
             char[] delimiterChars = { ' ', '\t' };
 
-            tempString = sInput.Split(delimiterChars);
-            switch (tempString[0])
+            sInputParts = sInput.Split(delimiterChars);
+            switch (sInputParts[0])
             {
                 case "get":
                     // Replies with fewer than three space- or tab-separated parts are ignored.
-                    if (tempString.Length < 3)
+                    if (sInputParts.Length < 3)
                         break;
-                    switch (tempString[1])
+                    switch (sInputParts[1])
                     {
                         case "tid_count":      // get tag id count
-                            nTemp = 0;
-                            // TryParse leaves nTemp at 0 on failure, so an unreadable count means
-                            // no tid_data requests are sent.
-                            int.TryParse(tempString[2], out nTemp);
-                            nTagIDs = nTemp;
+                            // TryParse leaves nTagIDs at 0 on failure, so an unreadable count
+                            // means no tid_data requests are sent.
+                            int.TryParse(sInputParts[2], out nTagIDs);
                             break;
                         case "tid_data":       // get tag id
                             {
                                 char[] delimiterChars2 = { ',' };
                                 // Expects "<index>,<value>", where the value is either one ID or
                                 // "start-end". Replies with no comma are ignored.
-                                string[] sNumbers = tempString[2].Split(delimiterChars2);
+                                string[] sNumbers = sInputParts[2].Split(delimiterChars2);
                                 if (sNumbers.Length < 2)
                                     break;
                                 if (sNumbers[1].Contains('-'))
@@ -301,15 +298,15 @@ namespace RalriDor
             // The list box does not sort itself, so the items are re-sorted numerically after
             // every dialog, including a cancelled one.
             nSortedTagIDs = new List<int>();
-            foreach (int nTemp in lbAllowedTagIDs.Items)
+            foreach (int nTagID in lbAllowedTagIDs.Items)
             {
-                nSortedTagIDs.Add(nTemp);
+                nSortedTagIDs.Add(nTagID);
             }
             nSortedTagIDs.Sort();
             lbAllowedTagIDs.Items.Clear();
-            foreach (int nTemp in nSortedTagIDs)
+            foreach (int nTagID in nSortedTagIDs)
             {
-                lbAllowedTagIDs.Items.Add(nTemp);
+                lbAllowedTagIDs.Items.Add(nTagID);
                 lbAllowedTagIDs.Invalidate();
             }    
         }
@@ -380,63 +377,63 @@ namespace RalriDor
         }
 
         // used to send the user table of tag ids to the reader (starts a timed process)
-        private void writeFacilityCodes()
+        private void writeTagIDs()
         {
             if (isCommConnected())
             {
                 Application.UseWaitCursor = true;
                 nSetParameterIndex = 0;
-                int nFirst = -1;
-                int nLast = -1;
-                int nNext = -1;
+                int nPrevious = -1;
+                int nRunStart = -1;
+                int nRunEnd = -1;
                 List<int> TagIDList = new List<int>();
-                foreach (int nTemp in lbAllowedTagIDs.Items)
+                foreach (int nTagID in lbAllowedTagIDs.Items)
                 {
-                    TagIDList.Add(nTemp);
+                    TagIDList.Add(nTagID);
                 }
                 TagIDList.Sort();
                 tagIDsToReader.Clear();
 
-                // Collapses the sorted IDs into runs. nFirst is the previous ID (-1 means none
-                // seen yet), nLast is the start of the current run and nNext is its end. A gap
-                // larger than 1 closes the run. For 3,4,5,9 this gives "3-5" and "9". A duplicate
-                // does not count as a gap, so it stays inside the run.
-                foreach (int nTemp in TagIDList)
+                // Collapses the sorted IDs into runs from nRunStart to nRunEnd. nPrevious is -1
+                // until the first ID is seen. A gap larger than 1 closes the run. For 3,4,5,9 this
+                // gives "3-5" and "9". A duplicate does not count as a gap, so it stays inside the
+                // run.
+                foreach (int nTagID in TagIDList)
                 {
-                    if (0 > nFirst)
+                    if (0 > nPrevious)
                     {
-                        nFirst = nTemp;
-                        nLast = nTemp;
-                        nNext = nTemp;
+                        nPrevious = nTagID;
+                        nRunStart = nTagID;
+                        nRunEnd = nTagID;
                     }
-                    if (nTemp > (nFirst + 1))
+                    if (nTagID > (nPrevious + 1))
                     {
-                        if (nNext > nLast)
+                        if (nRunEnd > nRunStart)
                         {
-                            tagIDsToReader.Add(nLast.ToString() + "-" + nNext.ToString());
+                            tagIDsToReader.Add(nRunStart.ToString() + "-" + nRunEnd.ToString());
                         }
                         else
                         {
-                            tagIDsToReader.Add(nLast.ToString());
+                            tagIDsToReader.Add(nRunStart.ToString());
                         }
-                        nLast = nTemp;
-                        nNext = nTemp;
+                        nRunStart = nTagID;
+                        nRunEnd = nTagID;
                     }
                     else
                     {
-                        nNext = nTemp;
+                        nRunEnd = nTagID;
                     }
-                    nFirst = nTemp;
+                    nPrevious = nTagID;
                 }
-                if (0 <= nFirst)
+                if (0 <= nPrevious)
                 {
-                    if (nNext > nLast)
+                    if (nRunEnd > nRunStart)
                     {
-                        tagIDsToReader.Add(nLast.ToString() + "-" + nNext.ToString());
+                        tagIDsToReader.Add(nRunStart.ToString() + "-" + nRunEnd.ToString());
                     }
                     else
                     {
-                        tagIDsToReader.Add(nLast.ToString());
+                        tagIDsToReader.Add(nRunStart.ToString());
                     }
                 }
                 // nTagIDs now counts table entries, where a run is one entry, and not individual
@@ -448,7 +445,7 @@ namespace RalriDor
         }
 
         // Used to actually send the set tag id messages to the reader (called from timed process - really overhead)
-        private void setFacilityCodeTimer_Tick(object sender, EventArgs e)
+        private void setTagIDsTimer_Tick(object sender, EventArgs e)
         {
             if (nSetParameterIndex < nTagIDs)
             {
@@ -476,7 +473,7 @@ namespace RalriDor
 
         private void btnSendToReader_Click(object sender, EventArgs e)
         {
-            writeFacilityCodes();
+            writeTagIDs();
         }
 
         private void btnFetchFromReader_Click(object sender, EventArgs e)
