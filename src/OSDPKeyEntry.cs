@@ -60,74 +60,74 @@ namespace RalriDor {
         public bool isKeyValid() {
             // Reads only the tags set by validateText, so it reflects the last validation pass,
             // not the current text.
-            int nTemp = 0;
+            int nValidEntries = 0;
 
             // Casting to string makes == compare by value, and a null tag compares unequal.
             if( "isValid" == (string) tbKeyEntry0.Tag ) {
-                ++nTemp;
+                ++nValidEntries;
             }
 
             if( "isValid" == (string) tbKeyEntry1.Tag ) {
-                ++nTemp;
+                ++nValidEntries;
             }
 
             if( "isValid" == (string) tbKeyEntry2.Tag ) {
-                ++nTemp;
+                ++nValidEntries;
             }
 
             if( "isValid" == (string) tbKeyEntry3.Tag ) {
-                ++nTemp;
+                ++nValidEntries;
             }
 
             if( "isValid" == (string) tbKeyEntry4.Tag ) {
-                ++nTemp;
+                ++nValidEntries;
             }
 
             if( "isValid" == (string) tbKeyEntry5.Tag ) {
-                ++nTemp;
+                ++nValidEntries;
             }
 
             if( "isValid" == (string) tbKeyEntry6.Tag ) {
-                ++nTemp;
+                ++nValidEntries;
             }
 
             if( "isValid" == (string) tbKeyEntry7.Tag ) {
-                ++nTemp;
+                ++nValidEntries;
             }
 
             if( "isValid" == (string) tbKeyEntry8.Tag ) {
-                ++nTemp;
+                ++nValidEntries;
             }
 
             if( "isValid" == (string) tbKeyEntry9.Tag ) {
-                ++nTemp;
+                ++nValidEntries;
             }
 
             if( "isValid" == (string) tbKeyEntry10.Tag ) {
-                ++nTemp;
+                ++nValidEntries;
             }
 
             if( "isValid" == (string) tbKeyEntry11.Tag ) {
-                ++nTemp;
+                ++nValidEntries;
             }
 
             if( "isValid" == (string) tbKeyEntry12.Tag ) {
-                ++nTemp;
+                ++nValidEntries;
             }
 
             if( "isValid" == (string) tbKeyEntry13.Tag ) {
-                ++nTemp;
+                ++nValidEntries;
             }
 
             if( "isValid" == (string) tbKeyEntry14.Tag ) {
-                ++nTemp;
+                ++nValidEntries;
             }
 
             if( "isValid" == (string) tbKeyEntry15.Tag ) {
-                ++nTemp;
+                ++nValidEntries;
             }
 
-            return 16 == nTemp;
+            return 16 == nValidEntries;
         }
 
         /// <summary>
@@ -169,12 +169,11 @@ namespace RalriDor {
         private string hexNibbleToString( int nNibble ) {
             string strCharData = "";
 
-            // Maps 0-9 onto '0'-'9' (48 is '0') and 10-15 onto 'A'-'F' (65 is 'A'). For example,
-            // 11 gives 'B'.
+            // Maps 0-9 onto '0'-'9' and 10-15 onto 'A'-'F'. For example, 11 gives 'B'.
             if( 0 <= nNibble && 9 >= nNibble ) {
-                nNibble += 48;
+                nNibble += '0';
             } else {
-                nNibble = (nNibble - 10) + 65;
+                nNibble = (nNibble - 10) + 'A';
             }
 
             strCharData += ((char)nNibble).ToString();

@@ -144,7 +144,7 @@ namespace RalriDor
 			double			dRatio;
 
 			nFontHeight = calculateFontHeight();
-			maxFont = new Font(lblData.Font.FontFamily,calculateFontHeight(),FontStyle.Regular);
+			maxFont = new Font(lblData.Font.FontFamily,nFontHeight,FontStyle.Regular);
 			sData = genDisplayData(999,99999);
 			// Measured at the trial size, then scaled by the smaller of the two ratios. If the
 			// text measures 1800 wide on a 1200-wide panel, the width ratio of 0.667 wins.

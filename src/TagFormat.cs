@@ -55,7 +55,7 @@ namespace RalriDor
 			{
 			int					value;
 			int					byteIndex;
-			int					bitPostion;
+			int					bitPosition;
 			int					bitIndex;
 			int					bitValue;
 
@@ -66,11 +66,11 @@ namespace RalriDor
 				{
 				bitIndex = bitOffset + c;
 				byteIndex = bitIndex / 8;
-				bitPostion = 7 - (bitIndex % 8);
+				bitPosition = 7 - (bitIndex % 8);
 				// Checked per bit, so the exception comes at the first bit past the end.
 				if(byteIndex >= data.Length)
 					throw new ArgumentOutOfRangeException("bitOffset","Bit offset and length exceed data size");
-				bitValue = ((data[byteIndex] >> bitPostion) & 0x01);
+				bitValue = ((data[byteIndex] >> bitPosition) & 0x01);
 				value = (value << 1) | bitValue;
 				}
 			return(value);
@@ -83,7 +83,7 @@ namespace RalriDor
 			{
 			int					value;
 			int					byteIndex;
-			int					bitPostion;
+			int					bitPosition;
 			int					bitIndex;
 			int					bitValue;
 
@@ -94,10 +94,10 @@ namespace RalriDor
 				{
 				bitIndex = bitOffset + c;
 				byteIndex = bitIndex / 8;
-				bitPostion = 7 - (bitIndex % 8);
+				bitPosition = 7 - (bitIndex % 8);
 				if(byteIndex >= data.Length)
 					throw new ArgumentOutOfRangeException("bitOffset","Bit offset and length exceed data size");
-				bitValue = ((data[byteIndex] >> bitPostion) & 0x01);
+				bitValue = ((data[byteIndex] >> bitPosition) & 0x01);
 				value |= (bitValue << c);
 				}
 			return(value);
