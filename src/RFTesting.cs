@@ -49,16 +49,16 @@ namespace RalriDor
             {
                 case 0:
                     eBand = eBandSelection.eUSA;
-                    dStartFrequency = (decimal)917.1;
-                    dFrequencyIncrement = (decimal)0.2;
+                    dStartFrequency = 917.1m;
+                    dFrequencyIncrement = 0.2m;
                     // Maximum is lowered before Value is set to 1, so any current channel above
                     // the new limit is clamped first.
                     numRFChannel.Maximum = 25;
                     break;
                 case 1:
                     eBand = eBandSelection.eNA;
-                    dStartFrequency = (decimal)902.75;
-                    dFrequencyIncrement = (decimal)0.5;
+                    dStartFrequency = 902.75m;
+                    dFrequencyIncrement = 0.5m;
                     numRFChannel.Maximum = 50;
                     break;
             }
@@ -77,7 +77,7 @@ namespace RalriDor
 
         private void parseDataReceived(string sInput)
         {
-            String[] sTab = new String[2];
+            String[] sTab;
             char[] delimiterChars = { ' ', '\t' };
             sTab = sInput.Split(delimiterChars);
 
@@ -128,16 +128,15 @@ namespace RalriDor
                 string sTotalText = (sSerialDataRemainder + text);
                 sSerialDataRemainder = "";
                 char[] delimiterChars = { '\n' };
-                foreach (string ssText in sTotalText.Split(delimiterChars))
+                foreach (string sLine in sTotalText.Split(delimiterChars))
                 {
-                    if (ssText.Contains('\r'))
+                    if (sLine.Contains('\r'))
                     {
-                        string ssTemp = ssText.TrimEnd('\r');
-                        parseDataReceived(ssTemp);
+                        parseDataReceived(sLine.TrimEnd('\r'));
                     }
                     else
                     {
-                        sSerialDataRemainder += ssText;
+                        sSerialDataRemainder += sLine;
                     }
                 }
             }

@@ -296,8 +296,8 @@ namespace RalriDor
                     // radio_region us\r\nack ra" parses "get radio_region us" and keeps "ack ra".
                     if (entry.Contains('\r'))
                     {
-                        string sRemainder = entry.TrimEnd(new char[] { '\r' });
-                        parseDataReceived(sRemainder);
+                        string sLine = entry.TrimEnd(new char[] { '\r' });
+                        parseDataReceived(sLine);
                     }
                     else
                     {
@@ -357,26 +357,26 @@ namespace RalriDor
                         {
 
                             System.Diagnostics.Debug.WriteLine("File Line: " + sLine);
-                            var arrayList = sLine.Split(',');
-                            if (0 < arrayList.Length)
+                            var sFields = sLine.Split(',');
+                            if (0 < sFields.Length)
                             {
-                                if( "usa"== arrayList[0])
+                                if( "usa"== sFields[0])
                                 {
                                     cbRadioRegion.SelectedIndex = 0;
                                 }
-                                else if ("na" == arrayList[0])
+                                else if ("na" == sFields[0])
                                 {
                                     cbRadioRegion.SelectedIndex = 1;
                                 }
-                                for(int  nChannelIndex=0; nChannelIndex< (arrayList.Length-1); nChannelIndex++)
+                                for(int  nChannelIndex=0; nChannelIndex< (sFields.Length-1); nChannelIndex++)
                                 {
-                                    int nchannelValue = -1;
-                                    int.TryParse(arrayList[nChannelIndex+1], out nchannelValue);
+                                    int nChannelValue = -1;
+                                    int.TryParse(sFields[nChannelIndex+1], out nChannelValue);
                                     // TryParse sets 0 on failure, so bad fields are dropped along
                                     // with non-positive ones.
-                                    if (0 < nchannelValue)
+                                    if (0 < nChannelValue)
                                     {
-                                        lbChannels.Items.Add(nchannelValue);
+                                        lbChannels.Items.Add(nChannelValue);
                                     }
                                 }
                             }
@@ -455,7 +455,7 @@ namespace RalriDor
             }
 
             InputIntegerRange inputIntegerRange = new InputIntegerRange("Channel ", 1, 0, nMaxChannel);
-            DialogResult dlgResult = inputIntegerRange.ShowDialog(); ;
+            DialogResult dlgResult = inputIntegerRange.ShowDialog();
             
             if(dlgResult == DialogResult.OK)
             {

@@ -71,11 +71,11 @@ namespace RalriDor
 
                 FileStream f = new FileStream(sFile, FileMode.Open, FileAccess.Read);
 
-                using (StreamReader sw = new StreamReader(f, Encoding.UTF8))
+                using (StreamReader sr = new StreamReader(f, Encoding.UTF8))
                 {
                     string sLine;
 
-                    while ((sLine = sw.ReadLine()) != null)
+                    while ((sLine = sr.ReadLine()) != null)
                     {
                         String[] sColumns = sLine.Split(',');
 
@@ -84,11 +84,11 @@ namespace RalriDor
                         if (sColumns.Length > 1)
                         {
                             {
-                                int nTest = -1;
-                                int.TryParse(sColumns[0], out nTest);
-                                if (nTest > nMaxSerialNum)
+                                int nLoggedSerial = -1;
+                                int.TryParse(sColumns[0], out nLoggedSerial);
+                                if (nLoggedSerial > nMaxSerialNum)
                                 {
-                                    nMaxSerialNum = nTest;
+                                    nMaxSerialNum = nLoggedSerial;
                                 }
                             }
                         }                        
@@ -127,13 +127,13 @@ namespace RalriDor
             {
                 FileStream fi = new FileStream(sFile, FileMode.Open, FileAccess.Read);
 
-                using (StreamReader sw = new StreamReader(fi, Encoding.UTF8))
+                using (StreamReader sr = new StreamReader(fi, Encoding.UTF8))
                 {
                     string sLine;
                     List<string> lines = new List<string>();
                     bool bReplaced = false;
 
-                    while ((sLine = sw.ReadLine()) != null)
+                    while ((sLine = sr.ReadLine()) != null)
                     {
                         String[] sColumns = sLine.Split(',');
 
@@ -146,11 +146,11 @@ namespace RalriDor
                             sColumns[2] = "99";
                         }
 
-                        int nTest = -1;
-                        int.TryParse(sColumns[0], out nTest);
+                        int nLoggedSerial = -1;
+                        int.TryParse(sColumns[0], out nLoggedSerial);
                         // Every row with this serial is replaced, so duplicates all end up with
                         // the new values.
-                        if (nTest == nSerialNumber)
+                        if (nLoggedSerial == nSerialNumber)
                         {
                             sColumns[0] = nSerialNumber.ToString();
                             sColumns[1] = nHWRevision.ToString();
@@ -178,9 +178,9 @@ namespace RalriDor
                     }
                     else
                     {
-                        using (StreamWriter fo2 = File.AppendText(sFile))
+                        using (StreamWriter sw = File.AppendText(sFile))
                         {
-                            fo2.WriteLine(sData);
+                            sw.WriteLine(sData);
                         }
                     }
                 }

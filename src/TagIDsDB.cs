@@ -209,18 +209,17 @@ namespace RalriDor
                 // "get tid_count 3\r\nget ti", the first line is parsed and "get ti" is kept.
                 string sCurrent = sSerialDataRemainder + text;
                 char[] delimiterChars = { '\n' };
-                string[] words = sCurrent.Split(delimiterChars);
+                string[] sLines = sCurrent.Split(delimiterChars);
                 sSerialDataRemainder = "";
-                foreach (string word in words)
+                foreach (string sLine in sLines)
                 {
-                    if (word.Contains('\r'))
+                    if (sLine.Contains('\r'))
                     {
-                        string sTemp = word.TrimEnd('\r');
-                        parseDataReceived(sTemp);
+                        parseDataReceived(sLine.TrimEnd('\r'));
                     }
                     else
                     {
-                        sSerialDataRemainder = sSerialDataRemainder + word;
+                        sSerialDataRemainder = sSerialDataRemainder + sLine;
                     }
                 }
             }
