@@ -167,11 +167,11 @@ namespace RalriDor
                     if (bReplaced)
                     {
                         FileStream fo = new FileStream(sFile, FileMode.Create, FileAccess.Write);
-                        using (StreamWriter out_sw = new StreamWriter(fo, Encoding.UTF8))
+                        using (StreamWriter sw = new StreamWriter(fo, Encoding.UTF8))
                         {
                             foreach (var ln in lines)
                             {
-                                out_sw.WriteLine(ln);
+                                sw.WriteLine(ln);
                             }
                         }
                         fo.Close();

@@ -145,16 +145,16 @@ namespace RalriDor
                             break;
                         case "tid_data":       // get tag id
                             {
-                                char[] delimiterChars2 = { ',' };
+                                char[] commaChars = { ',' };
                                 // Expects "<index>,<value>", where the value is either one ID or
                                 // "start-end". Replies with no comma are ignored.
-                                string[] sNumbers = sInputParts[2].Split(delimiterChars2);
+                                string[] sNumbers = sInputParts[2].Split(commaChars);
                                 if (sNumbers.Length < 2)
                                     break;
                                 if (sNumbers[1].Contains('-'))
                                 {
-                                    char[] delimiterChars3 = { '-' };
-                                    string[] sNumberRange = sNumbers[1].Split(delimiterChars3);
+                                    char[] dashChars = { '-' };
+                                    string[] sNumberRange = sNumbers[1].Split(dashChars);
                                     int nStart;
                                     int nEnd;
                                     if (sNumberRange.Length < 2 ||
